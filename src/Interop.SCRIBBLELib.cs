@@ -76,4 +76,35 @@ namespace SCRIBBLELib
     [ComVisible(false)]public delegate void _DImageViewerEvents_SelectionRectDrawnEventHandler(int iLeft, int iTop, int iWidth, int iHeight);
     [ComVisible(false)]public delegate void _DImageViewerEvents_OCRRecognizedEventHandler(bool bSuccess);
     [ComVisible(false)]public delegate void _DImageViewerEvents_LoadImageFromURLCompletedEventHandler();
+
+    /// <summary>
+    /// The sink a client hands to the control: each event arriving by DispId is passed on to the
+    /// delegate in its m_ field when one is set, and ref parameters come back as the handler left them.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DImageViewerEvents_SinkHelper : _DImageViewerEvents
+    {
+        public _DImageViewerEvents_ClickEventHandler m_ClickDelegate;
+        public _DImageViewerEvents_DblClickEventHandler m_DblClickDelegate;
+        public _DImageViewerEvents_MouseMoveEventHandler m_MouseMoveDelegate;
+        public _DImageViewerEvents_MouseDownEventHandler m_MouseDownDelegate;
+        public _DImageViewerEvents_MouseUpEventHandler m_MouseUpDelegate;
+        public _DImageViewerEvents_KeyDownEventHandler m_KeyDownDelegate;
+        public _DImageViewerEvents_KeyUpEventHandler m_KeyUpDelegate;
+        public _DImageViewerEvents_KeyPressEventHandler m_KeyPressDelegate;
+        public _DImageViewerEvents_SelectionRectDrawnEventHandler m_SelectionRectDrawnDelegate;
+        public _DImageViewerEvents_OCRRecognizedEventHandler m_OCRRecognizedDelegate;
+        public _DImageViewerEvents_LoadImageFromURLCompletedEventHandler m_LoadImageFromURLCompletedDelegate;
+        public void Click() { m_ClickDelegate?.Invoke(); }
+        public void DblClick() { m_DblClickDelegate?.Invoke(); }
+        public void MouseMove(short Button, short Shift, int x, int y) { m_MouseMoveDelegate?.Invoke(Button, Shift, x, y); }
+        public void MouseDown(short Button, short Shift, int x, int y) { m_MouseDownDelegate?.Invoke(Button, Shift, x, y); }
+        public void MouseUp(short Button, short Shift, int x, int y) { m_MouseUpDelegate?.Invoke(Button, Shift, x, y); }
+        public void KeyDown(ref short KeyCode, short Shift) { m_KeyDownDelegate?.Invoke(ref KeyCode, Shift); }
+        public void KeyUp(ref short KeyCode, short Shift) { m_KeyUpDelegate?.Invoke(ref KeyCode, Shift); }
+        public void KeyPress(ref short KeyAscii) { m_KeyPressDelegate?.Invoke(ref KeyAscii); }
+        public void SelectionRectDrawn(int iLeft, int iTop, int iWidth, int iHeight) { m_SelectionRectDrawnDelegate?.Invoke(iLeft, iTop, iWidth, iHeight); }
+        public void OCRRecognized(bool bSuccess) { m_OCRRecognizedDelegate?.Invoke(bSuccess); }
+        public void LoadImageFromURLCompleted() { m_LoadImageFromURLCompletedDelegate?.Invoke(); }
+    }
 }
